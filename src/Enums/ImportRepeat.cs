@@ -1,0 +1,18 @@
+namespace IxvoLio.Abp.LowCode.Enums
+{
+    /// <summary>
+    /// 导入重复数据
+    /// </summary>
+    public enum ImportRepeat
+    {
+        /// <summary>
+        /// 跳过
+        /// </summary>
+        Skip = 0,
+
+        /// <summary>
+        /// 覆盖
+        /// </summary>
+        InsertOrUpdate = 1
+    }
+}
