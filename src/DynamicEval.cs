@@ -168,32 +168,32 @@ namespace IxvoLio.Abp.LowCode
                     
                     switch (field.Operation)
                     {
-                        case Operation.equal:
+                        case Operation.Equal:
                             text.AppendFormat("{0} == {1}{0}", field.Name, variableName);
                             break;
-                        case Operation.notequal:
+                        case Operation.NotEqual:
                             text.AppendFormat("{0} !=  {1}{0}", field.Name, variableName);
                             break;
-                        case Operation.less:
+                        case Operation.LessThan:
                             text.AppendFormat("{0} <  {1}{0}", field.Name, variableName);
                             break;
-                        case Operation.greater:
+                        case Operation.GreaterThan:
                             text.AppendFormat("{0} >  {1}{0}", field.Name, variableName);
                             break;
-                        case Operation.lessorequal:
+                        case Operation.LessThanOrEqual:
                             text.AppendFormat("{0} <=  {1}{0}", field.Name, variableName);
                             break;
-                        case Operation.greaterorequal:
+                        case Operation.GreaterThanOrEqual:
                             text.AppendFormat("{0} >=  {1}{0}", field.Name,  variableName);
                             break;
-                        case Operation.like:
+                        case Operation.Like:
                             text.AppendFormat("{0}.Contains({1}{0})", field.Name, variableName);
                             // The % wildcards are stripped, so "%abc%" becomes a Contains test for
                             // "abc"; a record value in inputs under the same name replaces this
                             // entry below.
                             outputs[field.Name] = field.Value.Replace("%","");
                             break;
-                        case Operation.notlike:
+                        case Operation.NotLike:
 
                             text.AppendFormat("!{0}.Contains({1}{0})", field.Name, variableName);
                             outputs[field.Name] = field.Value.Replace("%","");

@@ -13,6 +13,11 @@ namespace IxvoLio.Abp.LowCode.Enums
         /// <summary>
         /// 覆盖
         /// </summary>
-        InsertOrUpdate = 1
+        InsertOrUpdate = 1,
+
+        /// <summary>
+        /// 填充
+        /// </summary>
+        Fill = 2
     }
 }
