@@ -188,15 +188,14 @@ namespace IxvoLio.Abp.LowCode
                             break;
                         case Operation.Like:
                             text.AppendFormat("{0}.Contains({1}{0})", field.Name, variableName);
-                            // The % wildcards are stripped, so "%abc%" becomes a Contains test for
-                            // "abc"; a record value in inputs under the same name replaces this
-                            // entry below.
-                            outputs[field.Name] = field.Value.Replace("%","");
+                            // The % wildcards are stripped from the compared value, so "%abc%"
+                            // becomes a Contains test for "abc".
+                            interpreter.SetVariable(variableName + field.Name, field.Value.Replace("%",""));
                             break;
                         case Operation.NotLike:
 
                             text.AppendFormat("!{0}.Contains({1}{0})", field.Name, variableName);
-                            outputs[field.Name] = field.Value.Replace("%","");
+                            interpreter.SetVariable(variableName + field.Name, field.Value.Replace("%",""));
                             break;
                         default:
                             // An unknown operation makes this field always match.

@@ -32,6 +32,17 @@ public class FilterTests(AbpFixture fixture)
     }
 
     [Fact]
+    public void Like_and_NotLike_test_for_the_text_between_the_percent_signs()
+    {
+        Assert.True(_eval.FilterEval(Filter("city", Operation.Like, "%lon%"), Record("london")));
+        Assert.True(_eval.FilterEval(Filter("city", Operation.Like, "%lon%"), Typed("london")));
+        Assert.False(_eval.FilterEval(Filter("city", Operation.NotLike, "%lon%"), Record("london")));
+        Assert.False(_eval.FilterEval(Filter("city", Operation.NotLike, "%lon%"), Typed("london")));
+        Assert.True(_eval.FilterEval(Filter("city", Operation.NotLike, "%lon%"), Typed("paris")));
+        Assert.True(_eval.FilterEval(Filter("city", Operation.Like, "lon"), Record("london")));
+    }
+
+    [Fact]
     public void Groups_joined_by_Or_match_when_either_matches()
     {
         var filter = Filter("city", Operation.Equal, "paris");

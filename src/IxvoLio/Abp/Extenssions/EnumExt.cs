@@ -18,6 +18,11 @@ namespace IxvoLio.Abp.Extenssions
             {
                 foreach (var a in val)
                 {
+                    if (!a.Equals(value))
+                    {
+                        continue;
+                    }
+
                     var attr = a.GetType().GetField(a.ToString()).GetCustomAttributes(false)
                         .Where(x => x.GetType() == typeof(Attr)).FirstOrDefault();
                     if (attr != null)
