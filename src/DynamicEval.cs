@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
@@ -98,7 +99,7 @@ namespace IxvoLio.Abp.LowCode
 
         /// <summary>
         /// Turns groups and fields into one boolean expression; for example, fields a equal and b
-        /// greater joined by Or give " ( a == var_temp_a || b &gt;  var_temp_b ) ".
+        /// greater joined by Or give " ( a == var_temp_0_0_a || b &gt;  var_temp_0_1_b ) ".
         /// </summary>
         private (StringBuilder executeCode, Dictionary<string, object> arguments) FilterConvert(List<QueryGroup> filter, Interpreter interpreter, Dictionary<string, object> inputs, bool start = false)
         {
@@ -146,10 +147,10 @@ namespace IxvoLio.Abp.LowCode
                         throw new ArgumentException($"Invalid field name: {field.Name}", nameof(filter));
                     }
 
-                    // Each comparison value is bound as a variable named var_temp_ plus the field
-                    // name, never spliced into the text, so user values cannot change the
-                    // expression.
-                    var variableName = "var_temp_";
+                    // Each comparison value is bound as a variable named var_temp_ plus the group
+                    // and field numbers and the field name, never spliced into the text, so user
+                    // values cannot change the expression.
+                    var variableName = $"var_temp_{g}_{f}_";
                     if (field.CsType == typeof(DateTime))
                     {
                         // When a date value does not parse, no variable is set and the generated
@@ -161,9 +162,9 @@ namespace IxvoLio.Abp.LowCode
                     }
                     else
                     {
-                        // Every non-date value is bound as a string, so the record field it is
-                        // compared with must also be usable as a string.
-                        interpreter.SetVariable(variableName + field.Name, (string)field.Value);
+                        // Every non-date value is bound as CsType (a string when CsType is unset).
+                        var type = field.CsType ?? typeof(string);
+                        interpreter.SetVariable(variableName + field.Name, Convert.ChangeType(field.Value, type, CultureInfo.InvariantCulture), type);
                     }
                     
                     switch (field.Operation)

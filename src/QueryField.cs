@@ -17,7 +17,7 @@ namespace IxvoLio.Abp.LowCode
         
         /// <summary>
         /// When this is DateTime, Value is parsed as a date; any other type makes Value be bound as
-        /// a string.
+        /// that type, and an unset one as a string.
         /// </summary>
         public Type CsType { get; set; }
         

@@ -63,6 +63,25 @@ public class FilterTests(AbpFixture fixture)
     }
 
     [Fact]
+    public void Two_bounds_on_one_field_each_keep_their_value()
+    {
+        var filter = Filter("signed", Operation.GreaterThanOrEqual, "2024-03-01", typeof(DateTime));
+        filter[0].Fields.Add(new QueryField { Conjunction = Conjunction.And, Name = "signed", Operation = Operation.LessThanOrEqual, Value = "2024-03-31", CsType = typeof(DateTime) });
+
+        Assert.True(_eval.FilterEval(filter, new Dictionary<string, object> { ["signed"] = new DateTime(2024, 3, 15) }));
+        Assert.False(_eval.FilterEval(filter, new Dictionary<string, object> { ["signed"] = new DateTime(2024, 4, 1) }));
+    }
+
+    [Fact]
+    public void Number_condition_compares_numbers()
+    {
+        var filter = Filter("amount", Operation.GreaterThan, "10", typeof(long));
+
+        Assert.True(_eval.FilterEval(filter, new Dictionary<string, object> { ["amount"] = 12L }));
+        Assert.False(_eval.FilterEval(filter, new List<DynamicData> { new DynamicData("amount", typeof(long), 9L) }));
+    }
+
+    [Fact]
     public void Field_name_that_is_no_identifier_is_refused()
     {
         Assert.Throws<ArgumentException>(() => _eval.FilterEval(Filter("city == city || true", Operation.Equal, "x"), Record("london")));
