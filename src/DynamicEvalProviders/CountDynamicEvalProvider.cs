@@ -17,12 +17,12 @@ namespace IxvoLio.Abp.LowCode.DynamicEvalProviders
         {
             // Only the number of arguments is returned, never their values. For example,
             // Count(5,0,9) gives 3.
-            int Sum(params decimal[] number)
+            int Count(params decimal[] number)
             {
                 return number.Length;
             }
 
-            interpreter.SetFunction(Name, (ParamsFunc<decimal, int>)Sum);
+            interpreter.SetFunction(Name, (ParamsFunc<decimal, int>)Count);
             return Task.CompletedTask;
         }
     }

@@ -16,14 +16,13 @@ namespace IxvoLio.Abp.LowCode.DynamicEvalProviders
 
         public virtual Task SetFunction(Interpreter interpreter)
         {
-            // Returns the smallest value even though the local function is named Max. An empty
-            // argument list throws.
-            decimal Max(params decimal[] number)
+            // Returns the smallest value. An empty argument list throws.
+            decimal Min(params decimal[] number)
             {
                 return number.Min();
             }
 
-            interpreter.SetFunction(Name, (ParamsFunc<decimal, decimal>)Max);
+            interpreter.SetFunction(Name, (ParamsFunc<decimal, decimal>)Min);
             return Task.CompletedTask;
         }
     }

@@ -63,7 +63,7 @@ public class CheckboxFieldTypeProvider : IFieldTypeProvider,ITransientDependency
         // without one the input is returned unchanged.
         if (options?.ContainsKey("syscode") == true && options["syscode"].IsNullOrWhiteSpace() == false &&
             input != null && input.ToString().IsNullOrWhiteSpace() == false &&
-            long.TryParse(options["syscode"], out var codeId) && codeId > 0)
+            long.TryParse(options["syscode"], out var groupId) && groupId > 0)
         {
             var values = input.ToString().Split(new char[] { ';' });
             var result = new List<long>();
@@ -71,7 +71,7 @@ public class CheckboxFieldTypeProvider : IFieldTypeProvider,ITransientDependency
             {
                 // Names are matched as given, without trimming; a name not found in the group is
                 // dropped.
-                var code = await _sysCodeAppService.GetByNameAsync(value, codeId).ConfigureAwait(false);
+                var code = await _sysCodeAppService.GetByNameAsync(value, groupId).ConfigureAwait(false);
                 if (code != null)
                 {
                     result.Add(code.Id);

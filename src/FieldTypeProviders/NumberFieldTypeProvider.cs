@@ -28,9 +28,9 @@ namespace IxvoLio.Abp.LowCode.FieldTypeProviders
         {
             if (options != null && options.ContainsKey("format") && !options["format"].IsNullOrWhiteSpace())
             {
-                if (input != null && !input.ToString().IsNullOrWhiteSpace() && decimal.TryParse(input.ToString(), out decimal v1))
+                if (input != null && !input.ToString().IsNullOrWhiteSpace() && decimal.TryParse(input.ToString(), out decimal number))
                 {
-                    return Task.FromResult<object>(string.Format(options["format"], v1));
+                    return Task.FromResult<object>(string.Format(options["format"], number));
                 }
             }
             return Task.FromResult(input);

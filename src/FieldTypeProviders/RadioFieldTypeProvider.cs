@@ -35,14 +35,14 @@ namespace IxvoLio.Abp.LowCode.FieldTypeProviders
         public virtual async Task<object> StandardAsync(object input, IDictionary<string, string> options = null)
         {
             //提取值存储到字典值
-            if (input != null && !input.ToString().IsNullOrWhiteSpace() && long.TryParse(input.ToString(), out long v1))
+            if (input != null && !input.ToString().IsNullOrWhiteSpace() && long.TryParse(input.ToString(), out long codeId))
             {
-                if (v1 > 0) //如果是字典值ID，提取名称显示
+                if (codeId > 0) //如果是字典值ID，提取名称显示
                 {
-                    var sysCode = await _sysCodeAppService.GetAsync(v1).ConfigureAwait(false);
+                    var sysCode = await _sysCodeAppService.GetAsync(codeId).ConfigureAwait(false);
                     return sysCode?.Name;
                 }
-                else if (v1 == 0) //无效的值
+                else if (codeId == 0) //无效的值
                 {
                     return null;
                 }
