@@ -3,6 +3,7 @@ using System.Data;
 using System.Threading.Tasks;
 using Volo.Abp;
 using Volo.Abp.DependencyInjection;
+using IxvoLio.Abp.LowCode.Enums;
 
 namespace IxvoLio.Abp.LowCode.FieldTypeProviders;
 
@@ -11,7 +12,7 @@ namespace IxvoLio.Abp.LowCode.FieldTypeProviders;
 /// </summary>
 public class BoolFieldTypeProvider : IFieldTypeProvider,ITransientDependency
 {
-    public int Id => 4;
+    public int Id => (int)FieldType.Bool;
     public string Name => "布尔";
     public SqlDbType DbType => SqlDbType.Bit;
 

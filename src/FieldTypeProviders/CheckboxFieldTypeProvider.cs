@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Volo.Abp;
 using Volo.Abp.DependencyInjection;
 using IxvoLio.Abp.Platform.SysCodes;
+using IxvoLio.Abp.LowCode.Enums;
 
 namespace IxvoLio.Abp.LowCode.FieldTypeProviders;
 
@@ -20,7 +21,7 @@ public class CheckboxFieldTypeProvider : IFieldTypeProvider,ITransientDependency
     {
         _sysCodeAppService = sysCodeAppService;
     }
-    public int Id => 6;
+    public int Id => (int)FieldType.Checkbox;
     public string Name => "多选";
     public SqlDbType DbType => SqlDbType.VarChar;
 

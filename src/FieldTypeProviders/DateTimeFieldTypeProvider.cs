@@ -3,6 +3,7 @@ using System.Data;
 using System.Threading.Tasks;
 using Volo.Abp;
 using Volo.Abp.DependencyInjection;
+using IxvoLio.Abp.LowCode.Enums;
 
 namespace IxvoLio.Abp.LowCode.FieldTypeProviders;
 
@@ -11,7 +12,7 @@ namespace IxvoLio.Abp.LowCode.FieldTypeProviders;
 /// </summary>
 public class DateTimeFieldTypeProvider : IFieldTypeProvider,ITransientDependency
 {
-    public int Id => 3;
+    public int Id => (int)FieldType.Datetime;
     public string Name => "日期";
     public SqlDbType DbType => SqlDbType.DateTime;
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Threading.Tasks;
 using Volo.Abp.DependencyInjection;
+using IxvoLio.Abp.LowCode.Enums;
 
 namespace IxvoLio.Abp.LowCode.FieldTypeProviders;
 
@@ -10,7 +11,7 @@ namespace IxvoLio.Abp.LowCode.FieldTypeProviders;
 /// </summary>
 public class FileFieldTypeProvider : IFieldTypeProvider,ITransientDependency
 {
-    public int Id => 7;
+    public int Id => (int)FieldType.Files;
     public string Name => "文件";
     public SqlDbType DbType => SqlDbType.Text;
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.Threading.Tasks;
 using Volo.Abp.DependencyInjection;
 using IxvoLio.Abp.Platform.SysCodes;
+using IxvoLio.Abp.LowCode.Enums;
 
 namespace IxvoLio.Abp.LowCode.FieldTypeProviders
 {
@@ -19,7 +20,7 @@ namespace IxvoLio.Abp.LowCode.FieldTypeProviders
             _sysCodeAppService = sysCodeAppService;
         }
 
-        public int Id { get => 5; }
+        public int Id { get => (int)FieldType.Radio; }
 
         public string Name { get => "单选"; }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
 using Volo.Abp.DependencyInjection;
+using IxvoLio.Abp.LowCode.Enums;
 
 namespace IxvoLio.Abp.LowCode.FieldTypeProviders
 {
@@ -11,7 +12,7 @@ namespace IxvoLio.Abp.LowCode.FieldTypeProviders
     /// </summary>
     public class TextFieldTypeProvider : IFieldTypeProvider, ITransientDependency
     {
-        public int Id { get => 1; }
+        public int Id { get => (int)FieldType.NText; }
 
         public string Name { get => "长文本"; }
 
