@@ -43,7 +43,7 @@ namespace IxvoLio.Abp.LowCode.FieldTypeProviders
         /// </summary>
         public Task<object> ParserAsync(object input, IDictionary<string, string> options = null)
         {
-            return Task.FromResult((object)input);
+            return Task.FromResult(input);
         }
     }
 }

@@ -50,10 +50,9 @@ namespace IxvoLio.Abp.Extenssions
                         .Where(x => x.GetType() == typeof(Attr)).FirstOrDefault();
                     if (attr != null)
                     {
-                        var at = (Attr)attr;
                         if (actHandler != null)
                         {
-                            actHandler(a, at);
+                            actHandler(a, (Attr)attr);
                         }
                     }
                 }
